@@ -4,7 +4,8 @@
 cd "$(dirname "$0")"
 root=$PWD
 a=001_part/src
-dotnet build $a/part.csproj || exit 1
+b=002_CallFileInParentFolder/src/CallFileInParentFolder
+dotnet build $a/part.csproj && dotnet build $b/CallFileInParentFolder.csproj || exit 1
 passed=0
 failed=0
 
@@ -35,5 +36,7 @@ check()
 
 check "part starts part/part.exe" $a/bin/Debug/net48/part.exe . part/part.exe
 check "part shows the error box" $a/bin/Debug/net48/part.exe .
+check "parent launcher starts its file" $b/bin/Debug/net48/CallFileInParentFolder.exe sub CallFileInParentFolder.exe
+check "parent launcher shows the error box" $b/bin/Debug/net48/CallFileInParentFolder.exe sub
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
